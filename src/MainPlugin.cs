@@ -61,18 +61,18 @@ internal partial class MainPlugin : BasePlugin
                 // The extra 16 bytes leave room to shift the copy forward to the next 16-byte
                 // boundary without overrunning the array.
                 var bytesAligned = new byte[bytes.Length + 16];
-                var ptrUnaligned = GCHandle.Alloc(bytesAligned, GCHandleType.Pinned).AddrOfPinnedObject();
+                var ptrCopy = GCHandle.Alloc(bytesAligned, GCHandleType.Pinned).AddrOfPinnedObject();
                 var offset = 0;
-                if ((ptrUnaligned.ToInt64() & 0xF) != 0)
+                if ((ptrCopy.ToInt64() & 0xF) != 0)
                 {
                     // Rounds up to a multiple of 16, e.g. an address ending in 0x...1004 becomes
                     // 0x...1010, so the offset is 12.
-                    var ptrAligned = (ptrUnaligned.ToInt64() + 0xF) & ~0xF;
-                    offset = (int)(ptrAligned - ptrUnaligned.ToInt64());
-                    ptrUnaligned = new(ptrAligned);
+                    var ptrAligned = (ptrCopy.ToInt64() + 0xF) & ~0xF;
+                    offset = (int)(ptrAligned - ptrCopy.ToInt64());
+                    ptrCopy = new(ptrAligned);
                 }
                 Array.Copy(bytes, 0, bytesAligned, offset, bytes.Length);
-                ptr = ptrUnaligned;
+                ptr = ptrCopy;
                 // Only the original buffer's pin is released here; the aligned copy stays pinned
                 // so the engine keeps a fixed address.
                 handle.Free();
